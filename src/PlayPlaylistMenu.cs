@@ -109,8 +109,8 @@ namespace NorvoRa.SerenadeControl
                 }
             }
 
-            // Disable Playlists menu if there are no playlists
-            this.pickPlaylistMenuItem.Enabled = this.pickPlaylistMenuItem.MenuItems.Count > 0;
+            // Disable Playlists menu if there are no playlists; the separator is always there
+            this.pickPlaylistMenuItem.Enabled = this.pickPlaylistMenuItem.MenuItems.Count > 1;
             this.pickPlaylistMenuItem.Visible = false;
             this.pickPlaylistMenuItem.Visible = true;
         }

@@ -223,6 +223,6 @@ public class MenuTests
         PlayPlaylistMenu play = new PlayPlaylistMenu();
         play.LoadPlaylists(new DocPlaylistCollection(), new DocPublishedPlaylistCollection());
         Assert.Equal(new[] { "-" }, Texts(Item(play, "&Pick Playlist")));
-        Assert.True(Item(play, "&Pick Playlist").Enabled);
+        Assert.False(Item(play, "&Pick Playlist").Enabled);
     }
 }
