@@ -27,14 +27,14 @@ namespace NorvoRa.SerenadeControl
             this.publishPlaylistMenuItem = new CustomMenuItem();
             this.managePlaylistMenuItem = new CustomMenuItem();
             this.makeplaylistMenuItem = new MenuItem();
-            this.menuItem37 = new MenuItem();
-            this.menuItem38 = new MenuItem();
-            this.menuItem41 = new MenuItem();
+            this.gotoHomepageSeparatorMenuItem = new MenuItem();
+            this.makePlaylistSeparatorMenuItem = new MenuItem();
+            this.searchMenuItem = new MenuItem();
             this.optionsMenuItem = new MenuItem();
-            this.menuItem51 = new MenuItem();
+            this.optionsSeparatorMenuItem = new MenuItem();
             this.aboutMenuItem = new MenuItem();
             this.helpMenuItem = new MenuItem();
-            this.menuItem26 = new MenuItem();
+            this.exitSeparatorMenuItem = new MenuItem();
             this.exitMenuItem = new MenuItem();
             this.playlistFromHistory = new MenuItem();
             this.sortedBySoundsLike = new MenuItem();
@@ -46,37 +46,37 @@ namespace NorvoRa.SerenadeControl
             // menu
             //
             this.MenuItems.AddRange(new MenuItem[] {
-                                                       this.menuItem41,
+                                                       this.searchMenuItem,
                                                        this.pickPlaylistMenuItem,
-                                                       this.menuItem38,
+                                                       this.makePlaylistSeparatorMenuItem,
                                                        this.makeplaylistMenuItem,
                                                        this.publishPlaylistMenuItem,
                                                        this.managePlaylistMenuItem,
-                                                       this.menuItem37,
+                                                       this.gotoHomepageSeparatorMenuItem,
                                                        this.gotoHomepageMenuItem,
                                                        this.latestNewsMenuItem,
-                                                       this.menuItem51,
+                                                       this.optionsSeparatorMenuItem,
                                                        this.optionsMenuItem,
                                                        this.aboutMenuItem,
                                                        this.helpMenuItem,
-                                                       this.menuItem26,
+                                                       this.exitSeparatorMenuItem,
                                                        this.exitMenuItem});
             //
-            // menuItem41
+            // searchMenuItem
             //
-            this.menuItem41.Index = 0;
-            this.menuItem41.Text = "Search &Library...";
-            this.menuItem41.Click += new EventHandler(SearchMenuItem_Click);
+            this.searchMenuItem.Index = 0;
+            this.searchMenuItem.Text = "Search &Library...";
+            this.searchMenuItem.Click += new EventHandler(SearchMenuItem_Click);
             //
             //pickPlaylistMenuItem
             //
             this.pickPlaylistMenuItem.Index = 1;
             this.pickPlaylistMenuItem.Text = "&Pick Playlist";
             //
-            // menuItem38
+            // makePlaylistSeparatorMenuItem
             // 
-            this.menuItem38.Index = 2;
-            this.menuItem38.Text = "-";
+            this.makePlaylistSeparatorMenuItem.Index = 2;
+            this.makePlaylistSeparatorMenuItem.Text = "-";
             //
             // makeplaylistMenuItem
             // 
@@ -99,10 +99,10 @@ namespace NorvoRa.SerenadeControl
             this.managePlaylistMenuItem.Text = "&Manage Downloaded Playlists...";
             this.managePlaylistMenuItem.Click += new EventHandler(ManagePlaylistMenuItem_Click);
             //
-            // menuItem37 
+            // gotoHomepageSeparatorMenuItem 
             // 
-            this.menuItem37.Index = 6;
-            this.menuItem37.Text = "-";
+            this.gotoHomepageSeparatorMenuItem.Index = 6;
+            this.gotoHomepageSeparatorMenuItem.Text = "-";
             //
             // gotoHomepageMenuItem
             // 
@@ -116,10 +116,10 @@ namespace NorvoRa.SerenadeControl
             this.latestNewsMenuItem.Text = "Latest &News...";
             this.latestNewsMenuItem.Click += new EventHandler(LatestNewsMenuItem_Click);
             //
-            // menuItem51
+            // optionsSeparatorMenuItem
             // 
-            this.menuItem51.Index = 9;
-            this.menuItem51.Text = "-";
+            this.optionsSeparatorMenuItem.Index = 9;
+            this.optionsSeparatorMenuItem.Text = "-";
             //
             // optionsMenuItem
             // 
@@ -139,10 +139,10 @@ namespace NorvoRa.SerenadeControl
             this.helpMenuItem.Text = "&Help...";
             this.helpMenuItem.Click += new EventHandler(HelpMenuItem_Click);
             //
-            // menuItem26
+            // exitSeparatorMenuItem
             // 
-            this.menuItem26.Index = 13;
-            this.menuItem26.Text = "-";
+            this.exitSeparatorMenuItem.Index = 13;
+            this.exitSeparatorMenuItem.Text = "-";
             //
             // exitMenuItem 
             // 
@@ -544,14 +544,14 @@ namespace NorvoRa.SerenadeControl
         private System.Windows.Forms.MenuItem makeplaylistMenuItem;
         private CustomMenuItem managePlaylistMenuItem;
 
-        private System.Windows.Forms.MenuItem menuItem37;
-        private System.Windows.Forms.MenuItem menuItem38;
-        private System.Windows.Forms.MenuItem menuItem41;
+        private System.Windows.Forms.MenuItem gotoHomepageSeparatorMenuItem;
+        private System.Windows.Forms.MenuItem makePlaylistSeparatorMenuItem;
+        private System.Windows.Forms.MenuItem searchMenuItem;
         private System.Windows.Forms.MenuItem optionsMenuItem;
-        private System.Windows.Forms.MenuItem menuItem51;
+        private System.Windows.Forms.MenuItem optionsSeparatorMenuItem;
         private System.Windows.Forms.MenuItem aboutMenuItem;
         private System.Windows.Forms.MenuItem helpMenuItem;
-        private System.Windows.Forms.MenuItem menuItem26;
+        private System.Windows.Forms.MenuItem exitSeparatorMenuItem;
         private System.Windows.Forms.MenuItem exitMenuItem;
         private System.Windows.Forms.MenuItem playlistFromHistory;
         private System.Windows.Forms.MenuItem sortedBySoundsLike;
