@@ -37,7 +37,7 @@ namespace NorvoRa.SerenadeControl
             this.exitSeparatorMenuItem = new MenuItem();
             this.exitMenuItem = new MenuItem();
             this.playlistFromHistory = new MenuItem();
-            this.sortedBySoundsLike = new MenuItem();
+            this.playlistFromSoundsLike = new MenuItem();
             this.playlistFromGenre = new MenuItem();
             this.playlistFromEra = new MenuItem();
             this.gotoHomepageMenuItem = new MenuItem();
@@ -84,7 +84,7 @@ namespace NorvoRa.SerenadeControl
             this.makeplaylistMenuItem.Text = "&Make Playlist";
 
             this.makeplaylistMenuItem.MenuItems.AddRange(new MenuItem[] { this.playlistFromHistory,
-																		  this.sortedBySoundsLike,
+																		  this.playlistFromSoundsLike,
 																		  this.playlistFromGenre,
 																		  this.playlistFromEra});
 
@@ -150,25 +150,25 @@ namespace NorvoRa.SerenadeControl
             this.exitMenuItem.Text = "E&xit";
             this.exitMenuItem.Click +=new EventHandler(ExitMenuItem_Click);
             //
-            // _playlistFromHistory 
+            // playlistFromHistory
             // 
             this.playlistFromHistory.Index = 3;
             this.playlistFromHistory.Text = "Songs I've listened to";
             this.playlistFromHistory.Click += new EventHandler(MakePlaylistMenuItem_Click);
             //
-            // _sortedBySoundsLike 
+            // playlistFromSoundsLike
             // 
-            this.sortedBySoundsLike.Index = 0;
-            this.sortedBySoundsLike.Text = "Songs that sound like this song";
-            this.sortedBySoundsLike.Click += new EventHandler(MakePlaylistMenuItem_Click);
+            this.playlistFromSoundsLike.Index = 0;
+            this.playlistFromSoundsLike.Text = "Songs that sound like this song";
+            this.playlistFromSoundsLike.Click += new EventHandler(MakePlaylistMenuItem_Click);
             //
-            // _playlistFromGenre 
+            // playlistFromGenre
             // 
             this.playlistFromGenre.Index = 1;
             this.playlistFromGenre.Text = "Songs of this general style";
             this.playlistFromGenre.Click += new EventHandler(MakePlaylistMenuItem_Click);
             //
-            // _playlistFromEra 
+            // playlistFromEra
             // 
             this.playlistFromEra.Index = 2;
             this.playlistFromEra.Text = "Songs from this era";
@@ -366,7 +366,7 @@ namespace NorvoRa.SerenadeControl
                     this.playlistFromHistory.Enabled = enabled;
                     break;
                 case MakePlaylistCategories.FromSoundsLike:
-                    this.sortedBySoundsLike.Enabled = enabled;
+                    this.playlistFromSoundsLike.Enabled = enabled;
                     break;
                 case MakePlaylistCategories.FromGenre:
                     this.playlistFromGenre.Enabled = enabled;
@@ -523,7 +523,7 @@ namespace NorvoRa.SerenadeControl
             {
                 OnMakePlaylistActivated(MakePlaylistCategories.FromHistory);
             }
-            else if (sender == this.sortedBySoundsLike)
+            else if (sender == this.playlistFromSoundsLike)
             {
                 OnMakePlaylistActivated(MakePlaylistCategories.FromSoundsLike);
             }
@@ -554,7 +554,7 @@ namespace NorvoRa.SerenadeControl
         private System.Windows.Forms.MenuItem exitSeparatorMenuItem;
         private System.Windows.Forms.MenuItem exitMenuItem;
         private System.Windows.Forms.MenuItem playlistFromHistory;
-        private System.Windows.Forms.MenuItem sortedBySoundsLike;
+        private System.Windows.Forms.MenuItem playlistFromSoundsLike;
         private System.Windows.Forms.MenuItem playlistFromGenre;
         private System.Windows.Forms.MenuItem playlistFromEra;
         private System.Windows.Forms.MenuItem gotoHomepageMenuItem;
