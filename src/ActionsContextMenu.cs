@@ -237,8 +237,8 @@ namespace NorvoRa.SerenadeControl
                 CustomMenuItem mnuDownloaded = new CustomMenuItem();
                 mnuDownloaded.Text = "Downloaded Playlists";
 
-                CustomMenuItem mnuDownTest = new CustomMenuItem();
-                mnuDownTest.Text = "Downloaded Playlists";
+                CustomMenuItem mnuDownloadedPublish = new CustomMenuItem();
+                mnuDownloadedPublish.Text = "Downloaded Playlists";
 
                 foreach (DocPublishedPlaylist published in publishedPlaylists)
                 {
@@ -259,12 +259,12 @@ namespace NorvoRa.SerenadeControl
                     docPlay.Shared = true;
                     docPlay.SirenPlaylistID = published.SirenPlaylistID;
                     itemPlaylist.ItemDocPlaylist = docPlay;	
-                    mnuDownTest.MenuItems.Add (itemPlaylist);
+                    mnuDownloadedPublish.MenuItems.Add (itemPlaylist);
 
                 }
 
                 this.pickPlaylistMenuItem.MenuItems.Add(mnuDownloaded);
-                this.publishPlaylistMenuItem.MenuItems.Add(mnuDownTest);
+                this.publishPlaylistMenuItem.MenuItems.Add(mnuDownloadedPublish);
             }
 
             // Add a seperator
